@@ -1,0 +1,8 @@
+using GoogleMobileAds.Api;
+namespace GoogleMobileAds.Common
+{
+	public interface IMobileAdsClient
+	{
+		void Initialize(string appId);
+	}
+}
