@@ -15,6 +15,7 @@ public class AutoLoadLevel : MonoBehaviour {
 		Application.targetFrameRate = 60;
 		AppLovin.InitializeSdk ();
 		AppLovin.PreloadInterstitial ();
+		AppLovin.LoadRewardedInterstitial ();
 
 				string adUnitId = "YOUR_ADMOB_BANNER_UNIT_ID";
 				// The banner is held only in a local, so nothing here can hide or destroy it

@@ -37,7 +37,7 @@ public class UnlockAll : MonoBehaviour {
 
 
 	/// <summary>
-	/// Sets the fields and the saved keys for characters 2–4 and levels 2–4 to 1.
+	/// Sets the fields and the saved keys for characters 2–4 and levels 2–6 to 1.
 	/// </summary>
 	public void Unlock ()
 	{
@@ -48,6 +48,8 @@ public class UnlockAll : MonoBehaviour {
 		level2Unlocked = unlocker;
 		level3Unlocked = unlocker;
 		level4Unlocked = unlocker;
+		level5Unlocked = unlocker;
+		level6Unlocked = unlocker;
 
 
 		
@@ -59,7 +61,6 @@ public class UnlockAll : MonoBehaviour {
 		PlayerPrefs.SetInt ("level2Unlocked", level2Unlocked);
 		PlayerPrefs.SetInt ("level3Unlocked", level3Unlocked);
 		PlayerPrefs.SetInt ("level4Unlocked", level4Unlocked);
-		// Levels 5 and 6 are saved with the values read in Awake, so their state does not change.
 		PlayerPrefs.SetInt ("level5Unlocked", level5Unlocked);
 		PlayerPrefs.SetInt ("level6Unlocked", level6Unlocked);
 

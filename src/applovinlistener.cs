@@ -8,15 +8,18 @@ public class applovinlistener : MonoBehaviour {
 
 	public int coins;
 
+	void Start (){
+		AppLovin.SetUnityAdListener (gameObject.name);
+	}
+
 	void onAppLovinEventReceived ( string ev ){
 
 		// Contains is used because the event strings can carry extra text around the event name.
 		if ( ev.Contains ("REWARDAPPROVEDINFO")){
 
 
-			// Starts from this field, not from the saved "Coins" value. With a field of 0 and a
-			// saved 1200, the new total is 50, not 1250.
-			coins += 50;
+			// Adds to the saved "Coins" value: a saved 1200 becomes 1250.
+			coins = PlayerPrefs.GetInt ("Coins") + 50;
 
 			PlayerPrefs.SetInt ("Coins", coins);
 			coins = PlayerPrefs.GetInt ("Coins");
