@@ -63,7 +63,7 @@ public class scoreManager : MonoBehaviour
             endDistance = EndPoint.position.x;
 
 
-            distancePercent = ((playerDistance - startDistance) / endDistance) * 100;
+            distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
             score1 = Mathf.Round(score1 * 1f) / 1f; 
         
@@ -95,7 +95,7 @@ public class scoreManager : MonoBehaviour
             endDistance = EndPoint.position.x;
 
 
-            distancePercent = ((playerDistance - startDistance) / endDistance) * 100;
+            distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
             score1 = Mathf.Round(score1 * 1f) / 1f;
 
@@ -127,7 +127,7 @@ public class scoreManager : MonoBehaviour
             endDistance = EndPoint.position.x;
 
 
-            distancePercent = ((playerDistance - startDistance) / endDistance) * 100;
+            distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
             score1 = Mathf.Round(score1 * 1f) / 1f;
 
@@ -159,7 +159,7 @@ public class scoreManager : MonoBehaviour
             endDistance = EndPoint.position.x;
 
 
-            distancePercent = ((playerDistance - startDistance) / endDistance) * 100;
+            distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
             score1 = Mathf.Round(score1 * 1f) / 1f;
 
@@ -191,7 +191,7 @@ public class scoreManager : MonoBehaviour
             endDistance = EndPoint.position.x;
 
 
-            distancePercent = ((playerDistance - startDistance) / endDistance) * 100;
+            distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
             score1 = Mathf.Round(score1 * 1f) / 1f;
 
@@ -223,7 +223,7 @@ public class scoreManager : MonoBehaviour
             endDistance = EndPoint.position.x;
 
 
-            distancePercent = ((playerDistance - startDistance) / endDistance) * 100;
+            distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
             score1 = Mathf.Round(score1 * 1f) / 1f;
 
@@ -255,7 +255,7 @@ public class scoreManager : MonoBehaviour
             endDistance = EndPoint.position.x;
 
 
-            distancePercent = ((playerDistance - startDistance) / endDistance) * 100;
+            distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
             score1 = Mathf.Round(score1 * 1f) / 1f;
 

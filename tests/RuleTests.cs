@@ -76,6 +76,9 @@ public class RuleTests : Play
 		Assert.Equal (best, Get<Text> ("Best").text);
 		Engine.Run (2);
 		Assert.Equal (40, Saved (key));
+		GameObject.Find ("StartPoint").transform.position = new Vector3 (-100, 0);
+		Engine.Step ();
+		Assert.Equal ("70%", Get<Text> ("Score").text);
 	}
 
 	[Fact]
