@@ -68,10 +68,10 @@ public class Level3CoinUnlock : MonoBehaviour
 
 			// Strictly greater: with exactly 3500 coins the purchase is refused. 4000 coins leaves
 			// 500.
-			if ((coins > level3cost)) {
+			if (coins > level3cost) {
 
 				level3Unlocked = 1;
-				coins = (coins - level3cost);
+				coins -= level3cost;
 
 
 				PlayerPrefs.SetInt ("level3Unlocked", level3Unlocked);

@@ -70,7 +70,7 @@ public class characterMenu : MonoBehaviour
 						player2purchased = 1;
 						// Selection, balance and ownership are saved together so a restart cannot
 						// keep the coins and the character.
-						coins += -player2cost;
+						coins -= player2cost;
 
 						PlayerPrefs.SetInt ("PlayerSet", playerSet);
 						PlayerPrefs.SetInt ("Coins", coins);
@@ -93,7 +93,7 @@ public class characterMenu : MonoBehaviour
 				{
 					playerSet = 3;
 					player3purchased = 1;
-					coins += -player3cost;
+					coins -= player3cost;
 
 					PlayerPrefs.SetInt ("PlayerSet", playerSet);
 					PlayerPrefs.SetInt ("Coins", coins);
@@ -116,7 +116,7 @@ public class characterMenu : MonoBehaviour
 				{
 					playerSet = 4;
 					player4purchased = 1;
-					coins += -player4cost;
+					coins -= player4cost;
 
 					PlayerPrefs.SetInt ("PlayerSet", playerSet);
 					PlayerPrefs.SetInt ("Coins", coins);

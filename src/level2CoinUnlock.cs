@@ -62,10 +62,10 @@ public class level2CoinUnlock : MonoBehaviour
 
 
 			// More than 1500 coins are needed. 1600 coins leaves 100.
-			if ((coins > level2cost)) {
+			if (coins > level2cost) {
 
 				level2Unlocked = 1;
-				coins = (coins - level2cost);
+				coins -= level2cost;
 
 
 				PlayerPrefs.SetInt ("level2Unlocked", level2Unlocked);

@@ -61,10 +61,10 @@ public class level4CoinUnlock : MonoBehaviour
 
 
 			// More than 9000 coins are needed. 9001 coins leaves 1.
-			if ((coins > level4cost)) {
+			if (coins > level4cost) {
 
 				level4Unlocked = 1;
-				coins = (coins - level4cost);
+				coins -= level4cost;
 
 
 				PlayerPrefs.SetInt ("level4Unlocked", level4Unlocked);

@@ -64,10 +64,10 @@ public class level5CoinUnlock : MonoBehaviour
 
 
 			// More than 9500 coins are needed. 10000 coins leaves 500.
-			if ((coins > level5cost)) {
+			if (coins > level5cost) {
 
 				level5Unlocked = 1;
-				coins = (coins - level5cost);
+				coins -= level5cost;
 
 
 				PlayerPrefs.SetInt ("level5Unlocked", level5Unlocked);

@@ -56,7 +56,7 @@ public class level6CoinUnlock : MonoBehaviour
         if (coins > level6cost)
         {
             level6Unlocked = 1;
-            coins = coins + -level6cost;
+            coins -= level6cost;
             PlayerPrefs.SetInt("level6Unlocked", level6Unlocked);
             PlayerPrefs.SetInt("Coins", coins);
         }
