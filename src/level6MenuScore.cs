@@ -22,6 +22,6 @@ public class level6MenuScore : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        text.text = "" + "HighScore" + " " + L6HighScore + "%";
+        text.text = "HighScore " + L6HighScore + "%";
     }
 }

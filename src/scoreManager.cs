@@ -65,14 +65,14 @@ public class scoreManager : MonoBehaviour
 
             distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
-            score1 = Mathf.Round(score1 * 1f) / 1f; 
+            score1 = Mathf.Round(score1);
         
             score = Mathf.FloorToInt(score1);
             if (score > 100)
             {
                 score = 100;
             }
-            text.text = string.Empty + score + "%";
+            text.text = score + "%";
 
 
             if (HighScore < score)
@@ -97,14 +97,14 @@ public class scoreManager : MonoBehaviour
 
             distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
-            score1 = Mathf.Round(score1 * 1f) / 1f;
+            score1 = Mathf.Round(score1);
 
             score = Mathf.FloorToInt(score1);
             if (score > 100)
             {
                 score = 100;
             }
-            text.text = string.Empty + score + "%";
+            text.text = score + "%";
 
 
             if (L2HighScore < score)
@@ -129,14 +129,14 @@ public class scoreManager : MonoBehaviour
 
             distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
-            score1 = Mathf.Round(score1 * 1f) / 1f;
+            score1 = Mathf.Round(score1);
 
             score = Mathf.FloorToInt(score1);
             if (score > 100)
             {
                 score = 100;
             }
-            text.text = string.Empty + score + "%";
+            text.text = score + "%";
 
 
             if (L3HighScore < score)
@@ -161,14 +161,14 @@ public class scoreManager : MonoBehaviour
 
             distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
-            score1 = Mathf.Round(score1 * 1f) / 1f;
+            score1 = Mathf.Round(score1);
 
             score = Mathf.FloorToInt(score1);
             if (score > 100)
             {
                 score = 100;
             }
-            text.text = string.Empty + score + "%";
+            text.text = score + "%";
 
 
             if (L4HighScore < score)
@@ -193,14 +193,14 @@ public class scoreManager : MonoBehaviour
 
             distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
-            score1 = Mathf.Round(score1 * 1f) / 1f;
+            score1 = Mathf.Round(score1);
 
             score = Mathf.FloorToInt(score1);
             if (score > 100)
             {
                 score = 100;
             }
-            text.text = string.Empty + score + "%";
+            text.text = score + "%";
 
 
             if (L5HighScore < score)
@@ -225,14 +225,14 @@ public class scoreManager : MonoBehaviour
 
             distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
-            score1 = Mathf.Round(score1 * 1f) / 1f;
+            score1 = Mathf.Round(score1);
 
             score = Mathf.FloorToInt(score1);
             if (score > 100)
             {
                 score = 100;
             }
-            text.text = string.Empty + score + "%";
+            text.text = score + "%";
 
 
             if (L6HighScore < score)
@@ -257,14 +257,14 @@ public class scoreManager : MonoBehaviour
 
             distancePercent = ((playerDistance - startDistance) / (endDistance - startDistance)) * 100;
             score1 = distancePercent;
-            score1 = Mathf.Round(score1 * 1f) / 1f;
+            score1 = Mathf.Round(score1);
 
             score = Mathf.FloorToInt(score1);
             if (score > 100)
             {
                 score = 100;
             }
-            text.text = string.Empty + score + "%";
+            text.text = score + "%";
 
 
             if (tutorialScore < score)

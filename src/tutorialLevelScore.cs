@@ -22,6 +22,6 @@ public class tutorialLevelScore : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        text.text = "" + "HighScore" + " " + tutorialScore + "%";    
+        text.text = "HighScore " + tutorialScore + "%";
     }
 }
