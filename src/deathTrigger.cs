@@ -13,11 +13,11 @@ public class deathTrigger : MonoBehaviour
 
 	}
 
-	void OnTriggerEnter2D(Collider2D deathTrigger)
+	void OnTriggerEnter2D(Collider2D other)
 	{
 		
 		// Compares tags with the first playerMovement found. Throws if there is none.
-		if (deathTrigger.gameObject. tag == FindObjectOfType<playerMovement>(). tag)
+		if (other.gameObject.tag == FindObjectOfType<playerMovement>().tag)
 		{
 			return;
 		}

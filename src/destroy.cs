@@ -42,7 +42,7 @@ public class destroy : MonoBehaviour
 		
 	}
 
-		void OnTriggerEnter2D(Collider2D deathTrigger)
+		void OnTriggerEnter2D(Collider2D other)
 		{
 			if (audio.enabled)
 			{

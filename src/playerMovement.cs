@@ -187,17 +187,17 @@ public class playerMovement : MonoBehaviour
 
     }
 
-    void OnTriggerEnter2D(Collider2D deathTrigger)
+    void OnTriggerEnter2D(Collider2D other)
     {
 
-        if (deathTrigger.gameObject.tag == "Coin")
+        if (other.gameObject.tag == "Coin")
         {
 
             FindObjectOfType<coinManager>().moreCoin = true;
 
         }
 
-        if (deathTrigger.gameObject.tag == "Obstacle")
+        if (other.gameObject.tag == "Obstacle")
         {
 
             noise1.enabled = false;
@@ -222,7 +222,7 @@ public class playerMovement : MonoBehaviour
 
     }
 
-    void OnTriggerExit2D(Collider2D deathTrigger)
+    void OnTriggerExit2D(Collider2D other)
     {
 
         if (pTouched == 1)

@@ -9,7 +9,7 @@ public class startFlag : MonoBehaviour {
         animator = GetComponent<Animator>();
     }
 
-    void OnTriggerEnter2D(Collider2D deathTrigger)
+    void OnTriggerEnter2D(Collider2D other)
     {
         animator.SetTrigger("StartFlag");
     }
